@@ -9,7 +9,7 @@ using FT.GenericBL;
 
 public partial class Trading_SetAlerts : FT.BasePage, IRequiresSessionState
 {
-    #region Memeber Variables
+    #region Member Variables
     protected string strCSS = string.Empty;
     protected string strPageTitle = string.Empty;
     protected string strExAllowed = string.Empty;
